@@ -1,0 +1,34 @@
+using System.Runtime.CompilerServices;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+
+namespace DorviZo
+{
+    internal class WelnoRiaNCollectionEditor : System.ComponentModel.Design.CollectionEditor
+	{
+        private System.ComponentModel.Design.CollectionEditor.CollectionForm _CollectionForm;
+        public WelnoRiaNCollectionEditor(System.Type Type) : base(Type)
+        {
+        }
+
+        protected override System.ComponentModel.Design.CollectionEditor.CollectionForm CreateCollectionForm()
+        {
+            // The form is kept so EditValue can tell whether this editor's dialog is already open.
+            _CollectionForm = base.CreateCollectionForm();
+            return _CollectionForm;
+        }
+
+        public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, System.IServiceProvider provider, object value)
+        {
+            // While the dialog is showing, a nested edit returns a new editor for the same
+            // collection type instead of opening a second dialog through the base editor.
+            if (_CollectionForm != null && _CollectionForm.Visible)
+            {
+                WelnoRiaNCollectionEditor WelnoRiaN_ = new WelnoRiaNCollectionEditor(CollectionType);
+                return WelnoRiaN_;
+            }
+
+            return base.EditValue(context, provider, RuntimeHelpers.GetObjectValue(value));
+        }
+	}
+}
