@@ -20,12 +20,12 @@ namespace DorviZo
 
         public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, System.IServiceProvider provider, object value)
         {
-            // While the dialog is showing, a nested edit returns a new editor for the same
-            // collection type instead of opening a second dialog through the base editor.
+            // While the dialog is showing, a nested edit is handed to a new editor for the same
+            // collection type, which opens its own dialog.
             if (_CollectionForm != null && _CollectionForm.Visible)
             {
                 WelnoRiaNCollectionEditor WelnoRiaN_ = new WelnoRiaNCollectionEditor(CollectionType);
-                return WelnoRiaN_;
+                return WelnoRiaN_.EditValue(context, provider, RuntimeHelpers.GetObjectValue(value));
             }
 
             return base.EditValue(context, provider, RuntimeHelpers.GetObjectValue(value));

@@ -1,0 +1,17 @@
+namespace DorviZo
+{
+	internal static class Program
+	{
+        [System.STAThread]
+        private static void Main()
+        {
+            WelnoRiaN Root = new WelnoRiaN { Text = "Root", Description = "main" };
+            Root.Nodes.Add(new WelnoRiaN { Text = "First", Description = "the first child" });
+            Root.Nodes.Add(new WelnoRiaN { Text = "Second" });
+
+            System.Windows.Forms.Form Form = new System.Windows.Forms.Form { Text = "DorviZo" };
+            Form.Controls.Add(new System.Windows.Forms.PropertyGrid { Dock = System.Windows.Forms.DockStyle.Fill, SelectedObject = Root });
+            System.Windows.Forms.Application.Run(Form);
+        }
+	}
+}
