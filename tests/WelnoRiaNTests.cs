@@ -5,14 +5,6 @@ namespace DorviZo.Tests
 {
 	public class WelnoRiaNTests
 	{
-        private static WelnoRiaN Tree()
-        {
-            WelnoRiaN Root = new WelnoRiaN { Text = "Root", Description = "main" };
-            Root.Nodes.Add(new WelnoRiaN { Text = "A", Description = "first" });
-            Root.Nodes.Add(new WelnoRiaN { Text = "B" });
-            return Root;
-        }
-
         [Fact]
         public void ConverterShowsTextAndDescription()
         {
@@ -25,7 +17,9 @@ namespace DorviZo.Tests
         [Fact]
         public void NodesListsOneEntryANode()
         {
-            WelnoRiaN Root = Tree();
+            WelnoRiaN Root = new WelnoRiaN();
+            Root.Nodes.Add(new WelnoRiaN { Text = "A", Description = "first" });
+            Root.Nodes.Add(new WelnoRiaN { Text = "B" });
             PropertyDescriptorCollection Entries = TypeDescriptor.GetProperties(Root)["Nodes"].Converter.GetProperties(Root.Nodes);
             Assert.Equal(new[] { "#0", "#1" }, new[] { Entries[0].Name, Entries[1].Name });
             Assert.Equal("A", Entries[0].DisplayName);
