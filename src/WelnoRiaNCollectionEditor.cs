@@ -24,8 +24,7 @@ namespace DorviZo
             // collection type, which opens its own dialog.
             if (_CollectionForm != null && _CollectionForm.Visible)
             {
-                WelnoRiaNCollectionEditor WelnoRiaN_ = new WelnoRiaNCollectionEditor(CollectionType);
-                return WelnoRiaN_.EditValue(context, provider, RuntimeHelpers.GetObjectValue(value));
+                return new WelnoRiaNCollectionEditor(CollectionType).EditValue(context, provider, RuntimeHelpers.GetObjectValue(value));
             }
 
             return base.EditValue(context, provider, RuntimeHelpers.GetObjectValue(value));

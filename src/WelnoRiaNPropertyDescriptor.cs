@@ -14,8 +14,6 @@ namespace DorviZo
         /// </summary>
         public WelnoRiaNPropertyDescriptor(WelnoRiaNCollection Collection, int Index) : base("#" + Index.ToString(), null)
         {
-            _Collection = null;
-            _Index = -1;
             _Collection = Collection;
             _Index = Index;
         }
@@ -81,7 +79,7 @@ namespace DorviZo
         {
             get
             {
-                return new System.ComponentModel.AttributeCollection((System.Attribute[])null);
+                return new System.ComponentModel.AttributeCollection(null);
             }
         }
 
@@ -89,8 +87,7 @@ namespace DorviZo
         {
             get
             {
-                WelnoRiaN WelnoRiaN_ = _Collection[_Index];
-                return WelnoRiaN_.Text;
+                return _Collection[_Index].Text;
             }
         }
 
@@ -98,8 +95,7 @@ namespace DorviZo
         {
             get
             {
-                WelnoRiaN WelnoRiaN_ = _Collection[_Index];
-                return WelnoRiaN_.Description;
+                return _Collection[_Index].Description;
             }
         }
 
