@@ -4,9 +4,9 @@ using Xunit;
 
 namespace DorviZo.Tests
 {
-	public class WelnoRiaNCollectionEditorTests : ITypeDescriptorContext, System.Windows.Forms.Design.IWindowsFormsEditorService
+	public class NodeCollectionEditorTests : ITypeDescriptorContext, System.Windows.Forms.Design.IWindowsFormsEditorService
 	{
-        private readonly WelnoRiaN Root = new WelnoRiaN { Text = "Root" };
+        private readonly Node Root = new Node { Text = "Root" };
         private readonly System.Collections.Generic.List<Form> Shown = new System.Collections.Generic.List<Form>();
         private System.Drawing.Design.UITypeEditor Editor;
         private object NestedValue;
@@ -14,9 +14,9 @@ namespace DorviZo.Tests
         [Fact]
         public void NestedEditOpensASecondDialogOnTheChildsNodes()
         {
-            Root.Nodes.Add(new WelnoRiaN { Text = "A" });
+            Root.Nodes.Add(new Node { Text = "A" });
             Editor = (System.Drawing.Design.UITypeEditor)TypeDescriptor.GetProperties(Root)["Nodes"].GetEditor(typeof(System.Drawing.Design.UITypeEditor));
-            Assert.IsType<WelnoRiaNCollectionEditor>(Editor);
+            Assert.IsType<NodeCollectionEditor>(Editor);
             Assert.Same(Root.Nodes, Editor.EditValue(this, this, Root.Nodes));
             Assert.Single(Root.Nodes);
             Assert.Same(Root.Nodes[0].Nodes, NestedValue);

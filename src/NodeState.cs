@@ -6,7 +6,7 @@ namespace DorviZo
 	/// <summary>
 	/// Whether a node's children are shown or hidden.
 	/// </summary>
-	public enum WelnoRiaNState
+	public enum NodeState
 	{
         Expanded,
         Collapsed

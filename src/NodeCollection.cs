@@ -3,11 +3,11 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace DorviZo
 {
-	public class WelnoRiaNCollection : System.Collections.CollectionBase, System.ComponentModel.ICustomTypeDescriptor
+	public class NodeCollection : System.Collections.CollectionBase, System.ComponentModel.ICustomTypeDescriptor
 	{
-        public WelnoRiaN this[int Index] => (WelnoRiaN)List[Index];
+        public Node this[int Index] => (Node)List[Index];
 
-        public void Add(WelnoRiaN Node) => List.Add(Node);
+        public void Add(Node Node) => List.Add(Node);
 
         /// <summary>
         /// One "#" entry a node, in order, so a grid lists the collection node by node.
@@ -16,7 +16,7 @@ namespace DorviZo
         {
             System.ComponentModel.PropertyDescriptorCollection Properties = new System.ComponentModel.PropertyDescriptorCollection(null);
             for (int Index = 0; Index < Count; Index++)
-                Properties.Add(new WelnoRiaNPropertyDescriptor(this, Index));
+                Properties.Add(new NodePropertyDescriptor(this, Index));
             return Properties;
         }
 

@@ -4,10 +4,10 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace DorviZo
 {
-    internal class WelnoRiaNCollectionEditor : System.ComponentModel.Design.CollectionEditor
+    internal class NodeCollectionEditor : System.ComponentModel.Design.CollectionEditor
 	{
         private System.ComponentModel.Design.CollectionEditor.CollectionForm _CollectionForm;
-        public WelnoRiaNCollectionEditor(System.Type Type) : base(Type)
+        public NodeCollectionEditor(System.Type Type) : base(Type)
         {
         }
 
@@ -24,7 +24,7 @@ namespace DorviZo
             // collection type, which opens its own dialog.
             if (_CollectionForm != null && _CollectionForm.Visible)
             {
-                return new WelnoRiaNCollectionEditor(CollectionType).EditValue(context, provider, RuntimeHelpers.GetObjectValue(value));
+                return new NodeCollectionEditor(CollectionType).EditValue(context, provider, RuntimeHelpers.GetObjectValue(value));
             }
 
             return base.EditValue(context, provider, RuntimeHelpers.GetObjectValue(value));

@@ -3,16 +3,16 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace DorviZo
 {
-	public class WelnoRiaNPropertyDescriptor : System.ComponentModel.PropertyDescriptor
+	public class NodePropertyDescriptor : System.ComponentModel.PropertyDescriptor
 	{
-        private WelnoRiaNCollection _Collection;
+        private NodeCollection _Collection;
         private int _Index;
 
         /// <summary>
         /// Each descriptor stands for one slot of the collection and is named "#" plus its index,
         /// so index 3 gives "#3".
         /// </summary>
-        public WelnoRiaNPropertyDescriptor(WelnoRiaNCollection Collection, int Index) : base("#" + Index.ToString(), null)
+        public NodePropertyDescriptor(NodeCollection Collection, int Index) : base("#" + Index.ToString(), null)
         {
             _Collection = Collection;
             _Index = Index;

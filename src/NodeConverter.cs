@@ -4,7 +4,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace DorviZo
 {
-    internal class WelnoRiaNConverter : System.ComponentModel.ExpandableObjectConverter
+    internal class NodeConverter : System.ComponentModel.ExpandableObjectConverter
 	{
         public override bool CanConvertTo(System.ComponentModel.ITypeDescriptorContext context, System.Type destType)
         {
@@ -18,16 +18,16 @@ namespace DorviZo
         {
             if (destType == typeof(string))
             {
-                // The cast throws if the value is not a WelnoRiaN, since only string conversion is
+                // The cast throws if the value is not a Node, since only string conversion is
                 // handled here.
-                WelnoRiaN WelnoRiaN_ = (WelnoRiaN)value;
+                Node node = (Node)value;
 
                 // A node with an empty description shows only its text, for example "Root";
                 // otherwise "Root (main)".
-                if (Operators.CompareString(WelnoRiaN_.Description, "", false) != 0)
-                    return WelnoRiaN_.Text + " (" + WelnoRiaN_.Description + ")";
+                if (Operators.CompareString(node.Description, "", false) != 0)
+                    return node.Text + " (" + node.Description + ")";
                 else
-                    return WelnoRiaN_.Text;
+                    return node.Text;
             }
 
             return base.ConvertTo(context, culture, RuntimeHelpers.GetObjectValue(value), destType);
